@@ -4,6 +4,8 @@ using BepInEx.Logging;
 using System.Security;
 using System.Security.Permissions;
 
+[assembly: HG.Reflection.SearchableAttribute.OptIn]
+
 namespace CYVELIX
 {
     [BepInPlugin(PluginGUID, PluginName, PluginVersion)]

@@ -1,4 +1,5 @@
 using CYVELIX.Utils;
+using Paths = CYVELIX.Utils.Paths;
 using UnityEngine;
 
 namespace CYVELIX

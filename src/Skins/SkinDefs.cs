@@ -3,9 +3,11 @@ using R2API;
 using RoR2;
 using UnityEngine;
 using UnityEngine.ResourceManagement.AsyncOperations;
+using static CYVELIX.CYVELIX;
 
 namespace CYVELIX.Skins
 {
+    using CYVELIX = global::CYVELIX;
     /// <summary>
     /// This class holds the tracked skin definitions and the phase-round ghost once Populate has
     /// run. Until then every field is null.

@@ -246,4 +246,22 @@ namespace CYVELIX.Utils.Paths
     {
         public static string ThrowMineDeployer = "RoR2/Junk/Engi/ThrowMineDeployer.asset";
     }
+    static public class Material
+    {
+        public static string matPortalVoid = "RoR2/DLC1/PortalVoid/matPortalVoid.mat";
+        public static string matLunarWispMuzzleRings = "RoR2/Base/LunarWisp/matLunarWispMuzzleRings.mat";
+        public static string matVoidBarnacleGoo = "RoR2/DLC1/VoidBarnacle/matVoidBarnacleGoo.mat";
+        public static string matTracer = "RoR2/Base/Common/VFX/matTracer.mat";
+    }
+    static public class GameObject
+    {
+        public static string TracerCommandoBoost = "RoR2/Base/Drones/TracerCommandoBoost.prefab";
+        public static string MuzzleflashBarrage = "RoR2/Base/Common/VFX/MuzzleflashBarrage.prefab";
+        public static string TracerCommandoShotgun = "RoR2/Base/Commando/TracerCommandoShotgun.prefab";
+        public static string MuzzleflashFMJ = "RoR2/Base/Commando/MuzzleflashFMJ.prefab";
+        public static string TracerCommandoDefault = "RoR2/Base/Commando/TracerCommandoDefault.prefab";
+        public static string Muzzleflash1 = "RoR2/Base/Common/VFX/Muzzleflash1.prefab";
+        public static string FMJRamping = "RoR2/Base/Commando/FMJRamping.prefab";
+        public static string FMJRampingGhost = "RoR2/Base/Commando/FMJRampingGhost.prefab";
+    }
 }
