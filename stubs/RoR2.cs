@@ -81,11 +81,8 @@ namespace RoR2
     [AttributeUsage(AttributeTargets.Method)]
     public class SystemInitializerAttribute : HG.Reflection.SearchableAttribute
     {
-        public readonly Type[] dependencies;
-
         public SystemInitializerAttribute(params Type[] dependencies)
         {
-            this.dependencies = dependencies;
         }
 
         /// <summary>
